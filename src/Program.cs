@@ -1,0 +1,54 @@
+using OfficeOpenXml;
+using OfficeOpenXml.ConditionalFormatting;
+using OfficeOpenXml.Drawing;
+using OfficeOpenXml.Style;
+using OfficeOpenXml.Table;
+using System;
+
+namespace EPPlusTest2
+{
+    class Program
+    {
+        private static ExcelPackage m_application;
+        private static ExcelWorkbook m_workbook;
+        static void Main(string[] args)
+        {
+            // The relative paths resolve against the working directory, four folders up.
+            using (ExcelPackage xlsm = m_application = new ExcelPackage(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C.xlsm")))
+            {
+                xlsm.SaveAs(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C-new.xlsm"));
+            }
+
+            // Reopening the saved copy rather than the original means the lookup reads back what
+            // SaveAs wrote.
+            using (ExcelPackage package = m_application = new ExcelPackage(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C-new.xlsm")))
+            {
+                ExcelNamedRange names = package.Workbook.Names["NamedRange2"];
+                ExcelRange cells = null;
+                try
+                {
+                    cells = names.Worksheet.Cells;
+                }
+                catch (Exception e)
+                {
+                    var msg = e.Message;
+                }
+                // Start and End are both inclusive, hence <=; a one-cell range runs the loop once.
+                for(int row = names.Start.Row; row <= names.End.Row; row++)
+                {
+                    for(int col = names.Start.Column; col <= names.End.Column; col++)
+                    {
+                        // Indexing uses absolute sheet row and column numbers, not offsets within
+                        // the named range.
+                        var obj = cells[row, col].Value;
+                        // Empty cells give null and are skipped.
+                        if (obj != null)
+                        {
+                            System.Diagnostics.Debug.WriteLine(obj);
+                        }
+                    }
+                }
+            }
+        }
+    }
+}
