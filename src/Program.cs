@@ -32,6 +32,7 @@ namespace EPPlusTest2
                 catch (Exception e)
                 {
                     var msg = e.Message;
+                    throw;
                 }
                 // Start and End are both inclusive, hence <=; a one-cell range runs the loop once.
                 for(int row = names.Start.Row; row <= names.End.Row; row++)
