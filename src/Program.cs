@@ -23,11 +23,11 @@ namespace EPPlusTest2
             // SaveAs wrote.
             using (ExcelPackage package = m_application = new ExcelPackage(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C-new.xlsm")))
             {
-                ExcelNamedRange names = package.Workbook.Names["NamedRange2"];
+                ExcelNamedRange namedRange = package.Workbook.Names["NamedRange2"];
                 ExcelRange cells = null;
                 try
                 {
-                    cells = names.Worksheet.Cells;
+                    cells = namedRange.Worksheet.Cells;
                 }
                 catch (Exception e)
                 {
@@ -35,9 +35,9 @@ namespace EPPlusTest2
                     throw;
                 }
                 // Start and End are both inclusive, hence <=; a one-cell range runs the loop once.
-                for(int row = names.Start.Row; row <= names.End.Row; row++)
+                for(int row = namedRange.Start.Row; row <= namedRange.End.Row; row++)
                 {
-                    for(int col = names.Start.Column; col <= names.End.Column; col++)
+                    for(int col = namedRange.Start.Column; col <= namedRange.End.Column; col++)
                     {
                         // Indexing uses absolute sheet row and column numbers, not offsets within
                         // the named range.
