@@ -9,19 +9,19 @@ namespace EPPlusTest2
 {
     class Program
     {
-        private static ExcelPackage m_application;
+        private static ExcelPackage m_package;
         private static ExcelWorkbook m_workbook;
         static void Main(string[] args)
         {
             // The relative paths resolve against the working directory, four folders up.
-            using (ExcelPackage xlsm = m_application = new ExcelPackage(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C.xlsm")))
+            using (ExcelPackage xlsm = m_package = new ExcelPackage(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C.xlsm")))
             {
                 xlsm.SaveAs(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C-new.xlsm"));
             }
 
             // Reopening the saved copy rather than the original means the lookup reads back what
             // SaveAs wrote.
-            using (ExcelPackage package = m_application = new ExcelPackage(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C-new.xlsm")))
+            using (ExcelPackage package = m_package = new ExcelPackage(new System.IO.FileInfo("..\\..\\..\\..\\Files\\C-new.xlsm")))
             {
                 ExcelNamedRange namedRange = package.Workbook.Names["NamedRange2"];
                 ExcelRange cells = null;
