@@ -29,9 +29,8 @@ namespace EPPlusTest2
                 {
                     cells = namedRange.Worksheet.Cells;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    var msg = e.Message;
                     throw;
                 }
                 // Start and End are both inclusive, hence <=; a one-cell range runs the loop once.
